@@ -1,0 +1,12 @@
+namespace GooglePlayGames
+{
+/// <summary>
+/// Version constants of the plugin; MinGmsCoreVersionCode is a long.
+/// </summary>
+public class PluginVersion
+{
+public const int VersionInt = 2306;
+public const string VersionString = "0.9.02";
+public const long MinGmsCoreVersionCode = 4452000L;
+}
+}

@@ -1,0 +1,4 @@
+public enum TDValue
+{
+	fix,percentual
+}

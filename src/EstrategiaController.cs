@@ -267,12 +267,13 @@ public class EstrategiaController : MonoBehaviour {
 
             };
 
-            // The slot gets a listener that removes this defender; it is added, never replaced, so
-            // a reused slot collects listeners.
+            // The slot's listener removes this defender; it replaces the one of the slot's earlier
+            // defender.
             UnityAction accionRetirarTorre = delegate{
                 retirarTorre(id.ToString(),cupoImagen, accionElegirTorre);
             };
 
+            cupoImagen.GetComponent<Button>().onClick.RemoveAllListeners();
             cupoImagen.GetComponent<Button>().onClick.AddListener(accionRetirarTorre);
             buttonObject.interactable = true;
             buttonObject.onClick.RemoveAllListeners();

@@ -28,6 +28,7 @@ public class TiendaInterface : MonoBehaviour {
 
 	void Start () {
 		Load();
+		idioma = new LenguajeController().getIdiomaActual();
 		creditos.text = puntaje.ToString ();
 		widthElementoLibreria = 105f;
 		heightElementoLibreria = 107f;
@@ -203,7 +204,7 @@ public class TiendaInterface : MonoBehaviour {
 	// Realiza llamado a json/comics y los lista en la interface de comics.
 	//
 	public IEnumerator cargarComic(){
-		WWW www = new WWW (serverUrl+"comics/1/1");		
+		WWW www = new WWW (getUrl("comics/1/1", true));		
 		yield return www;
 		if (www.error != null){
 			yield break;
@@ -223,6 +224,7 @@ public class TiendaInterface : MonoBehaviour {
 				Sprite sprite = new Sprite();
 				sprite = Sprite.Create(textura.texture, new Rect(0, 0, textura.texture.width, textura.texture.height), new Vector2(0, 0), 100);					
 				GameObject temp = (GameObject)Instantiate (elementoHijo.gameObject);					
+				temp.transform.parent = panelPadre.transform;
 				Text[] itemDetails = temp.GetComponentsInChildren<Text>();
 				Image[] images = temp.GetComponentsInChildren<Image>();
 				itemDetails[0].text = name;

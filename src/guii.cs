@@ -19,9 +19,9 @@ public class guii: MonoBehaviour {
 	}
 
 	public void abrirP(){
-		StartCoroutine("FadeIn",panel);		
+		TiendaInterface.instance.StartCoroutine("FadeIn",panel);		
 	}
 	public void cerrarP(){
-		StartCoroutine("FadeOut",panel);
+		TiendaInterface.instance.StartCoroutine("FadeOut",panel);
 	}
 }

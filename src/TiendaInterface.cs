@@ -114,18 +114,17 @@ public class TiendaInterface : MonoBehaviour {
 			string codigo =  string.Format ("{0}", search ["codigo"]);		
 			int i = 0;
 			GameObject panel = GameObject.Find("Panel_atacantes");
-			string description; Sprite sprite;
 			foreach (IDictionary personaje in personajes){
 				UnityEngine.Debug.Log (string.Format("personaje: {0}", personaje["nombre_" + idioma]));
 				string[] data = webdata.Split (new string[] {"</br>"}, StringSplitOptions.None);
 				string name = string.Format("{0}", personaje["nombre_" + idioma]); 
-				description = string.Format("{0}", personaje["descripcion_" + idioma]);
+				string description = string.Format("{0}", personaje["descripcion_" + idioma]);
 				string price = string.Format("{0}", personaje["precio"]);
 				string imagen =  string.Format ("{0}", personaje ["imagen_juego"]);
 
 				WWW textura = new WWW (imagen);
 				yield return textura;
-				sprite = new Sprite();
+				Sprite sprite = new Sprite();
 				sprite = Sprite.Create(textura.texture, new Rect(0, 0, widthElementoLibreria, heightElementoLibreria), new Vector2(0, 0), 100);					
 
 				Button personajeBtn = (Button)Instantiate(elementoHijo);
@@ -157,18 +156,17 @@ public class TiendaInterface : MonoBehaviour {
 			IList enemigos = (IList)search ["response"];		
 			string codigo =  string.Format ("{0}", search ["codigo"]);	
 			GameObject panel = GameObject.Find("Panel_enemigos");
-			string description; Sprite sprite;
 			foreach (IDictionary enemigo in enemigos){
 				UnityEngine.Debug.Log (string.Format("personaje: {0}", enemigo["nombre_" + idioma]));
 				string[] data = webdata.Split (new string[] {"</br>"}, StringSplitOptions.None);
 				string name = string.Format("{0}", enemigo["nombre_" + idioma]); 
-				description = string.Format("{0}", enemigo["descripcion_" + idioma]);
+				string description = string.Format("{0}", enemigo["descripcion_" + idioma]);
 				string price = string.Format("{0}", enemigo["precio"]);
 				string imagen =  string.Format ("{0}", enemigo ["imagen_juego"]);
 
 				WWW textura = new WWW (imagen);
 				yield return textura;
-				sprite = new Sprite();
+				Sprite sprite = new Sprite();
 				sprite = Sprite.Create(textura.texture, new Rect(0, 0, widthElementoLibreria, heightElementoLibreria), new Vector2(0, 0), 100);
 				Button temp = (Button)Instantiate(elementoHijo);
 				temp.transform.parent = panel.transform;	

@@ -9,6 +9,7 @@ public static class Escenas
     public static void construir(string nombre)
     {
         Parametros param = new Parametros();
+        // Llena la tabla de las claves de capitulo.
         param.getNumeroCapitulo("cap");
         if (nombre == "libreria")
         {

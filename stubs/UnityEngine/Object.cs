@@ -297,15 +297,15 @@ namespace UnityEngine
         // The method is looked up by name on this script, private ones too.
         public void StartCoroutine(string methodName)
         {
-            StartCoroutine(methodName, new object[0]);
+            StartNamed(methodName, new object[0]);
         }
 
         public void StartCoroutine(string methodName, object value)
         {
-            StartCoroutine(methodName, new object[] { value });
+            StartNamed(methodName, new object[] { value });
         }
 
-        private void StartCoroutine(string methodName, object[] arguments)
+        private void StartNamed(string methodName, object[] arguments)
         {
             System.Reflection.MethodInfo method = GetType().GetMethod(methodName,
                 System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);

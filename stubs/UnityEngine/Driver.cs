@@ -120,7 +120,7 @@ namespace UnityEngine
             building = true;
             sceneBuilder(scene);
             building = false;
-            foreach (GameObject gameObject in objects.ToList())
+            foreach (GameObject gameObject in objects.Where(o => o.transform.parent == null).ToList())
             {
                 Wake(gameObject);
             }

@@ -122,7 +122,7 @@ public class Nivs : MonoBehaviour
             // The next-level button shows only when a scene name is stored.
             if (escena != String.Empty)
             {
-                UnityAction accionComic = new UnityAction(() => { this.cargarNivelDesdeParametro("comics"); });
+                UnityAction accionComic = new UnityAction(() => { this.cargarNivelDesdeParametro(escena); });
                 siguiente.GetComponent<Button>().onClick.AddListener(accionComic);
                 siguiente.SetActive(true);
             }

@@ -304,7 +304,7 @@ public class TiendaInterface : MonoBehaviour {
 		{
 			int precio = System.Convert.ToInt16(list[0]);
 			int coins = System.Convert.ToInt16(list[1]);
-			int puntajeActual = System.Convert.ToInt16(GameHandler.GetPuntaje());
+			int puntajeActual = System.Convert.ToInt32(GameHandler.GetPuntaje());
 			Debug.Log("Precio: " + list[0]);
 			Debug.Log("Coins: " + list[1]);
 			Debug.Log("Coins Actual: " + GameHandler.resources[(int)ResourceType.Coin].ToString());

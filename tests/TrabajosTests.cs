@@ -52,8 +52,11 @@ public class TrabajosTests : PruebaJuego
         Driver.Frame(0.1f);
         Assert.Equal("comics", Application.loadedLevelName);
         componente<Nivs>("Nivs").setupComic();
-        Assert.True(objeto("btnSiguienteNivel").activeSelf);
+        Assert.True(clic("btnSiguienteNivel"));
+        Driver.Frame(0.1f);
+        Assert.Equal("cap2Niv1", Application.loadedLevelName);
 
+        Driver.Begin("libreria");
         componente<Nivs>("Nivs").reiniciarNivelPerdido();
         Driver.Frame(0.1f);
         Assert.Equal("cap2Niv1", Application.loadedLevelName);
@@ -172,9 +175,9 @@ public class TrabajosTests : PruebaJuego
     [Fact]
     public void Tienda_listaElServicioEnElIdiomaGuardadoYVendeMonedas()
     {
-        guardar(1, "Panel1", 120, "en");
+        guardar(1, "Panel1", 40050, "en");
         Driver.Begin("libreria");
-        Assert.Equal("120", texto("creditos"));
+        Assert.Equal("40050", texto("creditos"));
         TiendaInterface tienda = componente<TiendaInterface>("TiendaInterface");
         tienda.abrirInterface("cargarTienda");
         tienda.abrirInterface("cargarPersonajes");
@@ -192,7 +195,7 @@ public class TrabajosTests : PruebaJuego
         Assert.Equal("A sure shot who prefers air weapons.", texto("info_personaje"));
 
         tienda.venderCoins("100,50");
-        Assert.Equal(20, GameHandler.GetPuntaje());
+        Assert.Equal(39950, GameHandler.GetPuntaje());
         Assert.Equal(50, GameHandler.resources[(int)ResourceType.Coin]);
     }
 

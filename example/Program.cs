@@ -64,7 +64,7 @@ public static class Program
         }
         else if (palabras[0] == "call")
         {
-            llamar(objeto, palabras[2], palabras.Count > 3 ? palabras[3] : null);
+            llamar(palabras[1].Contains('/') ? new[] { objeto } : candidatos(palabras[1]), palabras[2], palabras.Count > 3 ? palabras[3] : null);
         }
         else if (palabras[0] == "slide")
         {
@@ -80,7 +80,7 @@ public static class Program
     private static GameObject buscar(string nombre)
     {
         string[] partes = nombre.Split('/');
-        GameObject objeto = Driver.allObjects.FirstOrDefault(o => o.name == partes[0]);
+        GameObject objeto = candidatos(partes[0]).FirstOrDefault();
         for (int i = 1; i < partes.Length && objeto != null; i++)
         {
             objeto = Enumerable.Range(0, objeto.transform.childCount).Select(objeto.transform.GetChild)
@@ -89,11 +89,19 @@ public static class Program
         return objeto;
     }
 
-    // As a button wired in the editor calls a script's public method.
-    private static void llamar(GameObject objeto, string metodo, string argumento)
+    // Of several root objects of one name, the one loaded last, the current scene's, comes first.
+    private static IEnumerable<GameObject> candidatos(string nombre)
+    {
+        List<GameObject> objetos = Driver.allObjects.Where(o => o.name == nombre).ToList();
+        return objetos.Where(o => o.transform.parent == null).Reverse().Concat(objetos.Where(o => o.transform.parent != null));
+    }
+
+    // As a button wired in the editor calls a script's public method: on the first object whose
+    // script, not destroyed, has it.
+    private static void llamar(IEnumerable<GameObject> objetos, string metodo, string argumento)
     {
         int cuenta = argumento == null ? 0 : 1;
-        foreach (MonoBehaviour script in objeto.GetComponents<MonoBehaviour>())
+        foreach (MonoBehaviour script in objetos.SelectMany(o => o.GetComponents<MonoBehaviour>()).Where(s => s != null))
         {
             MethodInfo info = script.GetType().GetMethods().FirstOrDefault(m => m.Name == metodo && m.GetParameters().Length == cuenta);
             if (info != null)
@@ -103,7 +111,7 @@ public static class Program
                 return;
             }
         }
-        Console.WriteLine("No public method " + metodo + " on " + objeto.name);
+        Console.WriteLine("No public method " + metodo + " on " + objetos.First().name);
     }
 
     private static object valor(string argumento, Type tipo)

@@ -28,7 +28,6 @@ public class SelectorNivelesController : MonoBehaviour
                 if (comparar == panel)
                 {
                     paneles[i].SetActive(true);
-                    break;
                 }
                 else
                 {
@@ -76,9 +75,10 @@ public class SelectorNivelesController : MonoBehaviour
         if (File.Exists(Application.persistentDataPath + "/resulMzls.dat"))
         {
             BinaryFormatter bf = new BinaryFormatter();
-            FileStream file = File.Open(Application.persistentDataPath + "/resulMzls.dat", FileMode.Open);
-            data = (PlayerData)bf.Deserialize(file);
-            file.Close();
+            using (FileStream file = File.Open(Application.persistentDataPath + "/resulMzls.dat", FileMode.Open))
+            {
+                data = (PlayerData)bf.Deserialize(file);
+            }
         }
         if (data != null)
         {

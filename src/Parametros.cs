@@ -193,9 +193,7 @@ public class Parametros : MonoBehaviour {
 		capitulosPersonajes["cap2Niv7"] = "5,6,7,8,9,10,11,12,13,14";
 		capitulosPersonajes["cap3Niv7"] = "5,6,7,8,9,10,11,12,13,14";
 		capitulosPersonajes["cap4Niv7"] = "5,6,7,8,9,10,11,12,13,14";
-		// Index 15 appears here and in torresLibreria, but getPersonajeInfo fills only 0 to 14. A
-		// lookup of "15-nombre" there returns null, and ToString on it throws.
-		capitulosPersonajes["cap5Niv7"] = "5,6,7,8,9,10,11,12,13,14,15";
+		capitulosPersonajes["cap5Niv7"] = "5,6,7,8,9,10,11,12,13,14";
 		// A key that is not in the table makes the indexer return null, and ToString then throws a
 		// NullReferenceException. The same holds for every getter below except getEnemigosInfo.
 		return capitulosPersonajes[key].ToString();

@@ -42,6 +42,12 @@ public class TrabajosTests : PruebaJuego
         selector.versionPrueba = true;
         selector.Load();
         Assert.All(Enumerable.Range(1, 35), i => Assert.True(componente<Button>("c" + i).interactable));
+
+        guardar(11, "Panel3", 0, "es");
+        GameHandler.SetNombreEscena("cap1Niv2");
+        Driver.Begin("selectorniv");
+        Assert.True(objeto("Panel2").activeSelf);
+        Assert.False(objeto("Panel3").activeSelf);
     }
 
     [Fact]
@@ -248,6 +254,7 @@ public class TrabajosTests : PruebaJuego
         Assert.Equal("Panel2", param.getPanelCapitulo("cap1Niv2"));
         Assert.Equal("Capitulo 1 Nivel 2", param.getNombreCapitulo("cap1Niv2"));
         Assert.Equal("11", param.getEnemigosParticipar("cap1Niv2"));
+        Assert.All(param.getTorresParticipar("cap5Niv7").Split(','), t => Assert.NotNull(param.getPersonajeInfo(t + "-nombre")));
     }
 
     [Fact]

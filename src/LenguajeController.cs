@@ -48,9 +48,9 @@ public class LenguajeController : MonoBehaviour {
         PlayerData data = null;
         if (File.Exists(Application.persistentDataPath + "/resulMzls.dat")) {
             BinaryFormatter bf = new BinaryFormatter ();
-            FileStream file = File.Open(Application.persistentDataPath + "/resulMzls.dat" , FileMode.Open);
-            data = (PlayerData) bf.Deserialize(file);              
-            file.Close();
+            using (FileStream file = File.Open(Application.persistentDataPath + "/resulMzls.dat" , FileMode.Open)) {
+                data = (PlayerData) bf.Deserialize(file);
+            }
         }
         if (data!=null) {
             idiomaActual = data.lenguaje;
@@ -66,9 +66,9 @@ public class LenguajeController : MonoBehaviour {
         Parametros obj = new Parametros();        
         if ( File.Exists( Application.persistentDataPath + "/resulMzls.dat" ) ){                
             data = new PlayerData ();
-            file = File.Open(Application.persistentDataPath + "/resulMzls.dat" , FileMode.Open);                
-            data = (PlayerData) bf.Deserialize(file);              
-            file.Close();
+            using (file = File.Open(Application.persistentDataPath + "/resulMzls.dat" , FileMode.Open)) {
+                data = (PlayerData) bf.Deserialize(file);
+            }
         }
         if ( data != null ){
             if (data.lenguaje != idioma) {

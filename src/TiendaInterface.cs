@@ -39,9 +39,9 @@ public class TiendaInterface : MonoBehaviour {
 		int puntaje = 0;
 		if (File.Exists (Application.persistentDataPath +"/resulMzls.dat")) {
 			BinaryFormatter bf = new BinaryFormatter ();
-			FileStream file = File.Open (Application.persistentDataPath + "/resulMzls.dat", FileMode.Open);
-			playerData = (PlayerData)bf.Deserialize (file);
-			file.Close ();
+			using (FileStream file = File.Open (Application.persistentDataPath + "/resulMzls.dat", FileMode.Open)) {
+				playerData = (PlayerData)bf.Deserialize (file);
+			}
 		}
 		if (playerData != null){
 			puntaje = playerData.puntaje;

@@ -81,9 +81,10 @@ public class TiendaRealController : MonoBehaviour
         int switchStatus = 0;
         if(File.Exists(Application.persistentDataPath + "/resulMzls.dat")){
             data = new PlayerData();
-            file = File.Open(Application.persistentDataPath + "/resulMzls.dat", FileMode.Open);
-            data = (PlayerData)formatter.Deserialize(file);
-            file.Close();
+            using (file = File.Open(Application.persistentDataPath + "/resulMzls.dat", FileMode.Open))
+            {
+                data = (PlayerData)formatter.Deserialize(file);
+            }
         }
 
         if (data != null)

@@ -77,6 +77,7 @@ public class TiendaInGameController : MonoBehaviour
             {
                 mensajeNoCreditos.GetComponent<Text>().text = (idioma == "es") ? "No tienes créditos suficientes para realizar la compra" : "You do not have enough credit to make the purchase";
             }
+            StopCoroutine("mostrarMensaje");
             StartCoroutine("mostrarMensaje");
             Debug.Log("Nuevo Coins Actual: " + GameHandler.resources[0].ToString());
             Debug.Log("Nuevo Puntaje Actual: " + GameHandler.GetPuntaje());

@@ -42,7 +42,7 @@ public class EstrategiaController : MonoBehaviour {
     /// </summary>
     void Start () {
         imagenTutorial.sprite = SpriteUtils.getSprite(this.tutorialPanel, this.imagenTutorial.sprite);
-        escena = Application.loadedLevelName.ToString();
+        escena = Application.loadedLevelName;
         numeroCap = param.getNumeroCapitulo(escena);
         this.accionBotones();
         aplicarEstrategia();
@@ -209,7 +209,7 @@ public class EstrategiaController : MonoBehaviour {
 
         for (int i = 0; i < cantidadTorre; i++)
         {
-            if (torresEscena[i].name.ToString() == buttonObject.name.ToString())
+            if (torresEscena[i].name == buttonObject.name)
             {
                 registrarTorre = true;
             }
@@ -281,7 +281,7 @@ public class EstrategiaController : MonoBehaviour {
             // picking it again.
             buttonObject.onClick.AddListener(funcion);
 
-            Debug.Log("la torre elegida es: " + buttonObject.name.ToString());
+            Debug.Log("la torre elegida es: " + buttonObject.name);
 
 
         }
@@ -305,7 +305,7 @@ public class EstrategiaController : MonoBehaviour {
 
         for (int i = 0; i < cantidadTorre; i++)
         {
-            if (torresEscena[i].name.ToString() == buttonObject.name.ToString())
+            if (torresEscena[i].name == buttonObject.name)
             {
                 registrarTorre = true;
             }
@@ -343,7 +343,7 @@ public class EstrategiaController : MonoBehaviour {
             buttonObject.onClick.RemoveAllListeners();
             buttonObject.onClick.AddListener(funcion);
 
-            Debug.Log("la torre elegida es: " + buttonObject.name.ToString());
+            Debug.Log("la torre elegida es: " + buttonObject.name);
         }
         if (cuposOcupar == 0)
         {
@@ -372,7 +372,7 @@ public class EstrategiaController : MonoBehaviour {
 
             // nombreTorreAnterior makes only the first button with this name get handled, so a
             // slot is freed once per call.
-            if (torresEscena2[i].name.ToString() == nombre && nombreTorreAnterior != nombre)
+            if (torresEscena2[i].name == nombre && nombreTorreAnterior != nombre)
             {
                 torresEscena2[i].GetComponent<Button>().onClick.AddListener(delegate
                 {
@@ -429,7 +429,7 @@ public class EstrategiaController : MonoBehaviour {
             buttonObject.onClick.RemoveAllListeners();
             buttonObject.onClick.AddListener(funcion);
 
-            Debug.Log("la torre elegida es: " + buttonObject.name.ToString());
+            Debug.Log("la torre elegida es: " + buttonObject.name);
         }
 
     }

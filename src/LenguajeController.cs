@@ -23,7 +23,7 @@ public class LenguajeController : MonoBehaviour {
     {
         string idioma = getIdiomaActual ();
         if (TextoEspanol!=null && TextoIngles!=null && elementoTexto!=null) {
-            elementoTexto.text = (idioma=="es")? TextoEspanol.ToString() : TextoIngles.ToString();
+            elementoTexto.text = (idioma=="es")? TextoEspanol : TextoIngles;
         }
 
         if (SpriteEspanol!=null && SpriteIngles!=null && elementoSprite!=null) {

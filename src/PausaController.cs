@@ -40,7 +40,7 @@ public class PausaController : MonoBehaviour {
         volume = GameObject.Find("Image - Sound");
         if (nombreCapitulo != null)
         {
-            nombreCapitulo.text = param.getNombreCapitulo(Application.loadedLevelName.ToString());
+            nombreCapitulo.text = param.getNombreCapitulo(Application.loadedLevelName);
         }
         if (Application.loadedLevelName == "libreria")
         {

@@ -24,7 +24,7 @@ public class SelectorNivelesController : MonoBehaviour
         {
             for (int i=0; i < paneles.Count; i++)
             {
-                string comparar = paneles[i].name.ToString();
+                string comparar = paneles[i].name;
                 if (comparar == panel)
                 {
                     paneles[i].SetActive(true);
@@ -44,7 +44,7 @@ public class SelectorNivelesController : MonoBehaviour
         {
             Image component = paneles[i].GetComponent<Image>();
             component.sprite = SpriteUtils.getSprite(fondos[i], component.sprite);
-            string panelName = paneles[i].name.ToString();
+            string panelName = paneles[i].name;
 
             paneles[i].SetActive(true);
         }
@@ -55,7 +55,7 @@ public class SelectorNivelesController : MonoBehaviour
         int indexMenorq = (paneles.Count - 1);
         for(int i=indexMenorq; i>0; i--)
         {
-            string name = paneles[i].name.ToString();
+            string name = paneles[i].name;
             if (name != panel)
             {
                 paneles[i].SetActive(false);
@@ -103,11 +103,11 @@ public class SelectorNivelesController : MonoBehaviour
 		for(int i=indexMenorq; i<=35; i++)
         {
             string btn = "c"+i;
-            GameObject instance = GameObject.Find(btn.ToString());
+            GameObject instance = GameObject.Find(btn);
             if (instance != null)
             {
-                Button component = GameObject.Find(btn.ToString()).GetComponent<Button>();
-				component.interactable = (versionPrueba) ? true : false;
+                Button component = GameObject.Find(btn).GetComponent<Button>();
+				component.interactable = versionPrueba;
             }
         }
 

@@ -29,11 +29,11 @@ public class TiendaInGameController : MonoBehaviour
         };
         closePanelButton.onClick.AddListener(accionClosePanel);
         
-        Button[] buttonsScreenSteps = panelTiendaInGame.GetComponentsInChildren<Button>() as Button[];
+        Button[] buttonsScreenSteps = panelTiendaInGame.GetComponentsInChildren<Button>();
 		
         for (int i = 0; i < buttonsScreenSteps.Length; i++)
         {
-            string nombre = buttonsScreenSteps[i].name.ToString();
+            string nombre = buttonsScreenSteps[i].name;
             UnityEngine.Events.UnityAction accionPaneles = delegate
             {
                venderCoins(nombre);
@@ -60,7 +60,7 @@ public class TiendaInGameController : MonoBehaviour
 
             int precio = Convert.ToInt16(valor[0]);
             int coinsRecario = Convert.ToInt16(valor[1]);
-            int puntajeActual = Convert.ToInt32(GameHandler.GetPuntaje());
+            int puntajeActual = GameHandler.GetPuntaje();
             Debug.Log("Precio: " + valor[0]);
             Debug.Log("Coins: " + valor[1]);
             Debug.Log("Coins Actual: " + GameHandler.resources[0].ToString());

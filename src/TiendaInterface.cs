@@ -294,7 +294,7 @@ public class TiendaInterface : MonoBehaviour {
 		btn.name = "Tin";
 		btn.interactable = true;
 		btn.onClick.AddListener(accion);
-		Debug.Log ("la torre elegida es: " + gObj.name.ToString ());
+		Debug.Log ("la torre elegida es: " + gObj.name);
 	}
 
 	public void venderCoins(string datos){
@@ -304,7 +304,7 @@ public class TiendaInterface : MonoBehaviour {
 		{
 			int precio = System.Convert.ToInt16(list[0]);
 			int coins = System.Convert.ToInt16(list[1]);
-			int puntajeActual = System.Convert.ToInt32(GameHandler.GetPuntaje());
+			int puntajeActual = GameHandler.GetPuntaje();
 			Debug.Log("Precio: " + list[0]);
 			Debug.Log("Coins: " + list[1]);
 			Debug.Log("Coins Actual: " + GameHandler.resources[(int)ResourceType.Coin].ToString());

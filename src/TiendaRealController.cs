@@ -40,7 +40,7 @@ public class TiendaRealController : MonoBehaviour
 
     public void onMarketPurchase(PurchasableVirtualItem pvi, string payload, Dictionary<string, string> extra)
     {
-        Debug.Log("SOOMLA onMarketPurchase pvi.ItemId tienda " + pvi.ItemId.ToString());
+        Debug.Log("SOOMLA onMarketPurchase pvi.ItemId tienda " + pvi.ItemId);
         Debug.Log("SOOMLA onMarketPurchase payload tienda " + payload);
         string itemId = pvi.ItemId;
         int coins = 0;

@@ -65,7 +65,6 @@ public class LenguajeController : MonoBehaviour {
         PlayerData data = null;
         Parametros obj = new Parametros();        
         if ( File.Exists( Application.persistentDataPath + "/resulMzls.dat" ) ){                
-            data = new PlayerData ();
             using (file = File.Open(Application.persistentDataPath + "/resulMzls.dat" , FileMode.Open)) {
                 data = (PlayerData) bf.Deserialize(file);
             }

@@ -83,8 +83,7 @@ public class TiendaInterface : MonoBehaviour {
 
 				WWW textura = new WWW (imagen);
 				yield return textura;
-				Sprite sprite = new Sprite();
-				sprite = Sprite.Create(textura.texture, new Rect(0, 0, widthElementoLibreria, heightElementoLibreria), new Vector2(0, 0), 100);
+				Sprite sprite = Sprite.Create(textura.texture, new Rect(0, 0, widthElementoLibreria, heightElementoLibreria), new Vector2(0, 0), 100);
 				GameObject temp = (GameObject)Instantiate (elementoHijo.gameObject);					
 				temp.transform.parent = panelPadre.transform;
 				Text[] itemDetails = temp.GetComponentsInChildren<Text>();
@@ -124,8 +123,7 @@ public class TiendaInterface : MonoBehaviour {
 
 				WWW textura = new WWW (imagen);
 				yield return textura;
-				Sprite sprite = new Sprite();
-				sprite = Sprite.Create(textura.texture, new Rect(0, 0, widthElementoLibreria, heightElementoLibreria), new Vector2(0, 0), 100);					
+				Sprite sprite = Sprite.Create(textura.texture, new Rect(0, 0, widthElementoLibreria, heightElementoLibreria), new Vector2(0, 0), 100);					
 
 				Button personajeBtn = (Button)Instantiate(elementoHijo);
 				personajeBtn.transform.parent = panel.transform;	
@@ -166,8 +164,7 @@ public class TiendaInterface : MonoBehaviour {
 
 				WWW textura = new WWW (imagen);
 				yield return textura;
-				Sprite sprite = new Sprite();
-				sprite = Sprite.Create(textura.texture, new Rect(0, 0, widthElementoLibreria, heightElementoLibreria), new Vector2(0, 0), 100);
+				Sprite sprite = Sprite.Create(textura.texture, new Rect(0, 0, widthElementoLibreria, heightElementoLibreria), new Vector2(0, 0), 100);
 				Button temp = (Button)Instantiate(elementoHijo);
 				temp.transform.parent = panel.transform;	
 				Text[] itemDetails = temp.GetComponentsInChildren<Text>();
@@ -219,8 +216,7 @@ public class TiendaInterface : MonoBehaviour {
 				string imagen =  string.Format ("{0}", personaje ["url_imagen"]);
 				WWW textura = new WWW (imagen);
 				yield return textura;
-				Sprite sprite = new Sprite();
-				sprite = Sprite.Create(textura.texture, new Rect(0, 0, textura.texture.width, textura.texture.height), new Vector2(0, 0), 100);					
+				Sprite sprite = Sprite.Create(textura.texture, new Rect(0, 0, textura.texture.width, textura.texture.height), new Vector2(0, 0), 100);					
 				GameObject temp = (GameObject)Instantiate (elementoHijo.gameObject);					
 				temp.transform.parent = panelPadre.transform;
 				Text[] itemDetails = temp.GetComponentsInChildren<Text>();

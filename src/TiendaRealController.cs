@@ -80,7 +80,6 @@ public class TiendaRealController : MonoBehaviour
         string panel = string.Empty;
         int switchStatus = 0;
         if(File.Exists(Application.persistentDataPath + "/resulMzls.dat")){
-            data = new PlayerData();
             using (file = File.Open(Application.persistentDataPath + "/resulMzls.dat", FileMode.Open))
             {
                 data = (PlayerData)formatter.Deserialize(file);

@@ -63,7 +63,7 @@ public class TiendaInGameController : MonoBehaviour
             int puntajeActual = GameHandler.GetPuntaje();
             Debug.Log("Precio: " + valor[0]);
             Debug.Log("Coins: " + valor[1]);
-            Debug.Log("Coins Actual: " + GameHandler.resources[0].ToString());
+            Debug.Log("Coins Actual: " + GameHandler.resources[(int)ResourceType.Coin].ToString());
             Debug.Log("Puntaje Actual: " + GameHandler.GetPuntaje());
             LenguajeController lenguajeCtrl = new LenguajeController();
             string idioma = lenguajeCtrl.getIdiomaActual();
@@ -71,7 +71,7 @@ public class TiendaInGameController : MonoBehaviour
             {
                 puntajeActual -= precio;
                 GameHandler.SetNuevoValorPuntaje(puntajeActual);
-                GameHandler.resources[0] = GameHandler.resources[0] + coinsRecario;
+                GameHandler.resources[(int)ResourceType.Coin] = GameHandler.resources[(int)ResourceType.Coin] + coinsRecario;
                 mensajeNoCreditos.GetComponent<Text>().text = (idioma == "es") ? "Gracias por tu compra" : "Thanks for your purchase";
             }else
             {
@@ -79,7 +79,7 @@ public class TiendaInGameController : MonoBehaviour
             }
             StopCoroutine("mostrarMensaje");
             StartCoroutine("mostrarMensaje");
-            Debug.Log("Nuevo Coins Actual: " + GameHandler.resources[0].ToString());
+            Debug.Log("Nuevo Coins Actual: " + GameHandler.resources[(int)ResourceType.Coin].ToString());
             Debug.Log("Nuevo Puntaje Actual: " + GameHandler.GetPuntaje());
         }else
         {

@@ -29,16 +29,16 @@ public class TiendaInGameController : MonoBehaviour
         };
         closePanelButton.onClick.AddListener(accionClosePanel);
         
-        Button[] buttonsScreenSteps = panelTiendaInGame.GetComponentsInChildren<Button>();
+        Button[] botonesCoins = panelTiendaInGame.GetComponentsInChildren<Button>();
 		
-        for (int i = 0; i < buttonsScreenSteps.Length; i++)
+        for (int i = 0; i < botonesCoins.Length; i++)
         {
-            string nombre = buttonsScreenSteps[i].name;
+            string nombre = botonesCoins[i].name;
             UnityEngine.Events.UnityAction accionPaneles = delegate
             {
                venderCoins(nombre);
             };
-            buttonsScreenSteps[i].onClick.AddListener(accionPaneles);
+            botonesCoins[i].onClick.AddListener(accionPaneles);
         }
     }
 
@@ -59,7 +59,7 @@ public class TiendaInGameController : MonoBehaviour
         {
 
             int precio = Convert.ToInt16(valor[0]);
-            int coinsRecario = Convert.ToInt16(valor[1]);
+            int coins = Convert.ToInt16(valor[1]);
             int puntajeActual = GameHandler.GetPuntaje();
             Debug.Log("Precio: " + valor[0]);
             Debug.Log("Coins: " + valor[1]);
@@ -71,7 +71,7 @@ public class TiendaInGameController : MonoBehaviour
             {
                 puntajeActual -= precio;
                 GameHandler.SetNuevoValorPuntaje(puntajeActual);
-                GameHandler.resources[(int)ResourceType.Coin] = GameHandler.resources[(int)ResourceType.Coin] + coinsRecario;
+                GameHandler.resources[(int)ResourceType.Coin] = GameHandler.resources[(int)ResourceType.Coin] + coins;
                 mensajeNoCreditos.GetComponent<Text>().text = (idioma == "es") ? "Gracias por tu compra" : "Thanks for your purchase";
             }else
             {

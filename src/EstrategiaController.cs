@@ -246,7 +246,6 @@ public class EstrategiaController : MonoBehaviour {
             buttonObject.transform.SetParent(Torres.transform);
 
             cupoImagen.GetComponent<Image>().sprite = buttonObject.GetComponent<Image>().sprite;
-            buttonObject.GetComponent<Image>().sprite = buttonObject.GetComponent<Image>().sprite;
 
             imagenPersonaje.sprite = buttonObject.GetComponent<Image>().sprite;
 
@@ -322,7 +321,6 @@ public class EstrategiaController : MonoBehaviour {
             buttonObject.transform.SetParent(Torres.transform);
 
             cupoImagen.GetComponent<Image>().sprite = buttonObject.GetComponent<Image>().sprite;
-            buttonObject.GetComponent<Image>().sprite = buttonObject.GetComponent<Image>().sprite;
 
             imagenPersonaje.sprite = buttonObject.GetComponent<Image>().sprite;
 

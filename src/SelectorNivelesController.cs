@@ -106,7 +106,7 @@ public class SelectorNivelesController : MonoBehaviour
             GameObject instance = GameObject.Find(btn);
             if (instance != null)
             {
-                Button component = GameObject.Find(btn).GetComponent<Button>();
+                Button component = instance.GetComponent<Button>();
 				component.interactable = versionPrueba;
             }
         }
